@@ -1,0 +1,174 @@
+using UnityEngine;
+using System.Collections;
+
+public class fallowbomby2 : MonoBehaviour {
+
+    private GameObject player;
+    private GameObject zvoice;
+
+    public fallowplayer2 myfallow;
+
+
+
+    private Rigidbody2D playerbody;
+
+
+    private int leftforce;
+    private int rightforce;
+    private int star;
+    private int lives;
+    // For player Animator controller
+    private Animator amin;
+    private Rigidbody2D mybody;
+    private bool mn = false;
+    private bool mu = true;
+    public float moveforce;
+    private int myjumpc;
+
+    public GameObject orgzom;
+
+    // Use this for initialization
+    void Start()
+    {
+        lives = PlayerPrefs.GetInt("life1");
+        mu = true;
+        amin = GetComponent<Animator>();
+        mybody = GetComponent<Rigidbody2D>();
+
+
+        StartCoroutine(DelaySomething123());
+    }
+
+    int tscale;
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+        leftforce = PlayerPrefs.GetInt("leftforce");
+        rightforce = PlayerPrefs.GetInt("rightforce");
+        star = PlayerPrefs.GetInt("star");
+        lives = PlayerPrefs.GetInt("life1");
+        myjumpc = PlayerPrefs.GetInt("isground");
+
+        if (Time.timeScale == 0 && lives >= 0)
+        {
+            tscale = 0;
+        }
+        else if (Time.timeScale == 1 && lives >= 0)
+        {
+            tscale = 1;
+        }
+
+
+        if (mu == true)
+        {
+            mybody.AddForce(Vector2.right * moveforce * tscale);
+            transform.Rotate(-Vector3.forward * 0.9f * tscale);
+        }
+
+        if (mn == true)
+        {
+            mybody.AddForce(Vector2.left * moveforce * tscale);
+            transform.Rotate(-Vector3.back * 0.9f * tscale);
+
+        }
+
+
+    }
+
+
+
+
+
+
+    void OnTriggerEnter2D(Collider2D col1)
+
+    {
+        if (col1.gameObject.tag == "l")
+        {
+            mu = true;
+            mn = false;
+        }
+
+        if (col1.gameObject.tag == "r")
+        {
+            mn = true;
+            mu = false;
+        }
+    }
+
+
+
+
+    void OnCollisionEnter2D(Collision2D col)
+    {
+
+
+        if (col.gameObject.tag == "p" && myjumpc == 0)
+        {
+            mu = false;
+            mn = false;
+            playerbody.AddForce(new Vector2(0.0f, 3550.0f));
+
+
+            star = star + 1;
+            PlayerPrefs.SetInt("star", star);
+            amin.SetInteger("nstate", 1);
+
+
+            StartCoroutine(DelaySomething1());
+
+
+
+        }
+
+        
+        if (col.gameObject.tag == "p" && myjumpc == 1 && leftforce == 1)
+        {
+            lives = lives - 1;
+           
+                playerbody.AddForce (new Vector2(-2700.0f, 2300.0f));
+			PlayerPrefs.SetInt ("life1", lives);
+        }
+        
+
+        
+        if (col.gameObject.tag == "p" && myjumpc == 1 && rightforce == 1)
+        {
+            lives = lives - 1;
+            PlayerPrefs.SetInt("life1", lives);
+            playerbody.AddForce(new Vector2(2700.0f, 2300.0f));
+        }
+        
+
+    }
+
+
+
+
+
+    public IEnumerator DelaySomething1()
+    {
+        zvoice = Instantiate(Resources.Load("zvoice")) as GameObject;
+
+        yield return new WaitForSeconds(0.7f);
+
+        myfallow.isfallow = 1;
+
+        Destroy(zvoice);
+
+        Destroy(orgzom);
+    }
+
+
+    public IEnumerator DelaySomething123()
+    {
+        yield return new WaitForSeconds(2f);
+
+        player = GameObject.FindGameObjectWithTag("p");
+        playerbody = player.GetComponent<Rigidbody2D>();
+
+    }
+}
