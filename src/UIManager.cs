@@ -7,10 +7,8 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using Stores;
 using System.Collections.Generic;
 
-using UnityEngine.Purchasing;
 using EaseTools;
 
 public class UIManager : MonoBehaviour {

@@ -8,10 +8,8 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using Stores;
 using System.Collections.Generic;
 
-using UnityEngine.Purchasing;
 using EaseTools;
 
 

@@ -7,10 +7,8 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using Stores;
 using System.Collections.Generic;
 
-using UnityEngine.Purchasing;
 using EaseTools;
 
 public class UIManager2 : MonoBehaviour {
@@ -22,7 +20,7 @@ public class UIManager2 : MonoBehaviour {
 	public int musicmute;
 
 	public int mutesound;
-	GameObject setting;
+	public GameObject setting;
     public AudioClip playbutton2;
 
     public AudioSource audioSource;
