@@ -1,27 +1,6 @@
 /*
- * A door that a pressure plate (passvarible1) drives through isopen: each frame it hands the state
- * to its Animator integer "isopen", so 1 opens it and 2 closes it.
+ * The door that the one-press plate (passvarible1) drives: it works as open does, handing isopen
+ * to its Animator integer "isopen" each frame.
  */
-using UnityEngine;
-
-public class open1 : MonoBehaviour {
-
-	public int isopen;
-	public Animator amin;
-
-	void Start () {
-	amin = GetComponent<Animator>();
-	}
-	
-	// Update is called once per frame
-	void Update () {
-	if(isopen == 1)
-	{
-	amin.SetInteger("isopen",1);
-	}
-	if(isopen == 2)
-	{
-	amin.SetInteger("isopen",2);
-	}
-	}
+public class open1 : open {
 }
