@@ -72,7 +72,7 @@ namespace UnityEngine
 
 		static GameObject CopyObjects(GameObject original, Transform parent, Dictionary<object, object> map)
 		{
-			var copy = new GameObject(original.name, false) { tag = original.tag, activeSelf = original.activeSelf };
+			var copy = new GameObject(original.name, true) { tag = original.tag, activeSelf = original.activeSelf };
 			map[original] = copy;
 			map[original.transform] = copy.transform;
 			copy.transform.position = original.transform.position;
