@@ -17,7 +17,6 @@ static class Program
 	static timewati lives;
 	static GameObject ball, zombie, end;
 	static readonly List<GameObject> stars = new List<GameObject>();
-	static mylevelcontrol control;
 	static paused pause;
 
 	static int Main()
@@ -134,8 +133,7 @@ static class Program
 		zombie.AddComponent<zombiscript1>().orgzom = zombie;
 		end = new GameObject("end");
 		end.transform.position = new Vector3(14, 0, 0);
-		control = Host.Fill(end.AddComponent<mylevelcontrol>());
-		control.myleveltext.text = "level1";
+		Host.Fill(end.AddComponent<mylevelcontrol>()).myleveltext.text = "level1";
 	}
 
 	static string shown = "";
