@@ -9,6 +9,7 @@ public class ExampleClass : MonoBehaviour {
 	}
 	
 	void Awake () {
+        start ();
         if(created == 0)
         {
             DontDestroyOnLoad(transform.gameObject);

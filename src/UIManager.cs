@@ -148,7 +148,10 @@ public class UIManager : MonoBehaviour {
 	/// </summary>
 	public IEnumerator DelaySomething() {
 		yield return new WaitForSeconds(0.5f);
-		Time.timeScale = 0;
+		// resumit shows the pause button again, so a pause undone within the wait freezes nothing.
+		if (!pausebutton.activeSelf) {
+			Time.timeScale = 0;
+		}
 
 
 	}
@@ -161,6 +164,7 @@ public class UIManager : MonoBehaviour {
 	}
 
 	public void restart () {
+		Time.timeScale = 1;
 		Application.LoadLevel(samelevel);
 
 	}

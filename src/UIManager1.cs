@@ -149,10 +149,15 @@ public class UIManager1 : MonoBehaviour {
 	/// only then are the prefab and the pause button removed.
 	/// </summary>
 	public IEnumerator DelaySomething() {
+		GameObject click = playit;
 		yield return new WaitForSeconds(0.5f);
-		Destroy (playit);
-		pausebutton.SetActive (false);
-		Time.timeScale = 0;
+		Destroy (click);
+		// resumit, restart and tomainmune clear "ispause", so a pause undone within the wait
+		// freezes nothing.
+		if (PlayerPrefs.GetInt ("ispause") == 1) {
+			pausebutton.SetActive (false);
+			Time.timeScale = 0;
+		}
 
 
 	}
@@ -174,9 +179,10 @@ public class UIManager1 : MonoBehaviour {
 
 
 	public IEnumerator DelaySomething1() {
+		GameObject click = playit;
 		yield return new WaitForSeconds(1.0f);
 
-		Destroy (playit);
+		Destroy (click);
 	}
 
 
@@ -199,8 +205,9 @@ public class UIManager1 : MonoBehaviour {
 	}
 
 	public IEnumerator DelaySomething2() {
+		GameObject click = playit;
 		yield return new WaitForSeconds(0.5f);
-		Destroy (playit);
+		Destroy (click);
 		Application.LoadLevel(samelevel);
 
 	}

@@ -7,7 +7,7 @@ using UnityEngine;
 public class donot : MonoBehaviour {
 	
 	public int created = 0;
-	void start () {  
+	void Start () {  
 		PlayerPrefs.SetInt("created",0); 
 	}
 	// Use this for initialization

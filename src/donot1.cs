@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class donot1 : MonoBehaviour {
 	public int created1 = 0;
-	void start () {  
+	void Start () {  
 		PlayerPrefs.SetInt("created1",0); 
 	}
 	// Use this for initialization

@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class donot2 : MonoBehaviour {
 	public int created2 = 0;
-	void start () {  
+	void Start () {  
 		PlayerPrefs.SetInt("created2",0); 
 	}
 	// Use this for initialization

@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class donot3 : MonoBehaviour {
 	public int created3 = 0;
-	void start () {  
+	void Start () {  
 		PlayerPrefs.SetInt("created3",0); 
 	}
 	// Use this for initialization

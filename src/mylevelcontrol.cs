@@ -1431,7 +1431,7 @@ public class mylevelcontrol : MonoBehaviour {
 			complete = Instantiate (Resources.Load ("complete")) as GameObject;
 
 
-			Application.LoadLevel ("menusence");
+			StartCoroutine (DelaySomething1 ());
 
 
 

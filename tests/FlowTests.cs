@@ -167,7 +167,9 @@ public class FlowTests : SceneTest
 		Time.timeScale = 0;
 		ui.tomainmune();
 		Assert.Equal(1, Time.timeScale);
+		Time.timeScale = 0;
 		ui.restart();
+		Assert.Equal(1, Time.timeScale);
 		ui.mylevel1();
 		ui.mybacknew();
 		Assert.Equal(new[] { "star", "level3", "level1", "chselection" }, Host.LoadRequests);
@@ -241,6 +243,12 @@ public class FlowTests : SceneTest
 		Host.Frame();
 		Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
 		Assert.True(pause.activeSelf && !ui.pausemenu.shown);
+		// a pause undone within its half second freezes nothing
+		ui.pauseit();
+		Host.Run(0.2f);
+		ui.resumit();
+		Host.Run(0.4f);
+		Assert.True(Time.timeScale == 1 && pause.activeSelf);
 
 		PlayerPrefs.SetInt("star", 4);
 		PlayerPrefs.SetInt("checkpointvalue", 2);
@@ -320,6 +328,7 @@ public class FlowTests : SceneTest
 		foreach (string boss in new[] { "level12", "level48", "level50" })
 		{
 			end(boss, 0, 7);
+			Assert.Empty(Host.LoadRequests);
 			Host.Run(1.02f);
 			Assert.Equal(new[] { "menusence" }, Host.LoadRequests);
 			Assert.Equal(boss == "level50" ? 7 : 0, PlayerPrefs.GetInt(boss + "score"));
@@ -362,6 +371,7 @@ public class FlowTests : SceneTest
 		foreach (var (spawner, keeper, n) in worlds)
 		{
 			Host.Reset();
+			PlayerPrefs.SetInt("created" + n, 1);	// as an earlier destorynew left it
 			Host.Build(() => Host.RegisterPrefab("audios" + n, Obj("music", "music", keeper, typeof(AudioSource))));
 			Host.RegisterScene("a", () => Obj("spawner", "Untagged", spawner));
 			Host.RegisterScene("b", () => Obj("spawner", "Untagged", spawner));
@@ -379,16 +389,13 @@ public class FlowTests : SceneTest
 			Assert.Empty(GameObject.FindGameObjectsWithTag("music"));
 		}
 
-		// ExampleClass keeps its object unless the scene set its flag
+		// ExampleClass keeps its object unless the saved "created" flag is set
 		Host.Reset();
 		Host.RegisterScene("c", () => { });
 		GameObject kept = null, dropped = null;
-		Host.Build(() =>
-		{
-			kept = Obj("kept", "Untagged", typeof(ExampleClass));
-			dropped = Obj("dropped");
-			dropped.AddComponent<ExampleClass>().created = 1;
-		});
+		Host.Build(() => kept = Obj("kept", "Untagged", typeof(ExampleClass)));
+		PlayerPrefs.SetInt("created", 1);
+		Host.Build(() => dropped = Obj("dropped", "Untagged", typeof(ExampleClass)));
 		Application.LoadLevel("c");
 		Host.Frame();
 		Assert.True(kept != null && dropped == null);
