@@ -99,6 +99,7 @@ public class HeroTests : SceneTest
 		Host.Frame();
 		Host.Trigger(Hero, Tagged("c1"));
 		Assert.Equal(1, PlayerPrefs.GetInt("checkpointvalue"));
+		PlayerPrefs.SetInt("star", 6);	// stars taken after the checkpoint go with the life
 		Host.Collide(Hero, Tagged("red"));
 		Host.Frame();
 		Assert.Equal(4, PlayerPrefs.GetInt("totallives"));
@@ -184,6 +185,10 @@ public class HeroTests : SceneTest
 		Host.Frame();
 		Host.Trigger(Hero, Tagged("c1"));
 		Host.Collide(Hero, zombie);
+		Assert.Equal(4, PlayerPrefs.GetInt("totallives"));
+		Host.Frame();
+		Host.Collide(Hero, zombie);
+		Host.Collide(Hero, Obj("bomb", "bomb"));
 		Assert.Equal(4, PlayerPrefs.GetInt("totallives"));
 		Assert.False(Following);
 		Host.Run(2);

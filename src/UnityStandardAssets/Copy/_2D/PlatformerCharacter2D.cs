@@ -121,6 +121,7 @@ public class PlatformerCharacter2D : MonoBehaviour
 			Destroy (mycheckpoint1);
 			cc1.SetActive (true);
 			mystarcounter = counterc1;
+			PlayerPrefs.SetInt ("star", mystarcounter);
 			transform.position = mypos1.position;
 		}
 
@@ -129,6 +130,7 @@ public class PlatformerCharacter2D : MonoBehaviour
 			Destroy (mycheckpoint2);
 			cc2.SetActive (true);
 			mystarcounter = counterc2;
+			PlayerPrefs.SetInt ("star", mystarcounter);
 			transform.position = mypos2.position;
 		}
 
@@ -399,8 +401,8 @@ public class PlatformerCharacter2D : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Sets "ispause", stops the camera from following, and flips the collider's enabled state
-		/// before the reload. Start then places the ball from the saved checkpoint.
+		/// Sets "ispause", stops the camera from following, and turns the collider off before the
+		/// reload. Start then places the ball from the saved checkpoint.
 		/// </summary>
 		public IEnumerator DelaySomething3(){
 
@@ -410,9 +412,7 @@ public class PlatformerCharacter2D : MonoBehaviour
 					cemra.GetComponent<CameraFollow>().enabled=false;
 
 
-					// Flips rather than sets, so a second death call started in the same life
-					// turns the collider back on.
-					myCollider.enabled=!myCollider.enabled;
+					myCollider.enabled=false;
 
 
 								yield return new WaitForSeconds(1.3f);

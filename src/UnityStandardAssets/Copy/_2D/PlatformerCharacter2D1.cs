@@ -21,8 +21,8 @@ namespace UnityStandardAssets.Copy._2D
 		public GameObject my3;
 		public GameObject cemra;
 		/// <summary>
-		/// Ensures a bomb or threelife contact takes only one shared life per scene load, even if
-		/// more contacts arrive before the reload.
+		/// Ensures a bomb, threelife or fatal zombie contact takes only one shared life per scene
+		/// load, even if more contacts arrive before the reload.
 		/// </summary>
 		bool fristtime;
  
@@ -94,12 +94,14 @@ namespace UnityStandardAssets.Copy._2D
 				Destroy (mycheckpoint1);
 				cc1.SetActive (true);
 				mystarcounter = counterc1;
+				PlayerPrefs.SetInt ("star", mystarcounter);
 				this.transform.position = mypos1.position;
 			}
 			if (checkpointvalue == 2) {
 				Destroy (mycheckpoint2);
 				cc2.SetActive (true);
 				mystarcounter = counterc2;
+				PlayerPrefs.SetInt ("star", mystarcounter);
 				this.transform.position = mypos2.position;
 			}
 			// The star key is reset only when no checkpoint is saved, so stars gathered before a
@@ -149,13 +151,13 @@ namespace UnityStandardAssets.Copy._2D
 			// "dblock" contact.
 			if (jump && isgrounded)
             {
-				m_Rigidbody2D.AddForce(new Vector2(0f, m_JumpForce));
+				m_Rigidbody2D.AddForce(new Vector2(0f, m_JumpForce * stopit));
 				isgrounded = false;
 			}
 			// Air jump granted by "ag": works without ground contact and is used up after one
 			// jump.
 			if (jump && candestroy == true) {	
-				m_Rigidbody2D.AddForce(new Vector2(0f, m_JumpForce));
+				m_Rigidbody2D.AddForce(new Vector2(0f, m_JumpForce * stopit));
 				candestroy = false;
 
 			}
@@ -206,7 +208,10 @@ namespace UnityStandardAssets.Copy._2D
 				}
 				if (lives <=0) {
 					stopit = 0; movespeed1 = 0f; m_JumpForce = 0f;
-					totallives = totallives - 1;
+					if (fristtime) {
+						totallives = totallives - 1;
+					}
+					fristtime = false;
 					PlayerPrefs.SetInt ("totallives", totallives);
 					amin.SetInteger ("pstate", 6);
 					StartCoroutine (DelaySomething3 ());
@@ -225,7 +230,10 @@ namespace UnityStandardAssets.Copy._2D
 				}
 				if (lives <=0) {
 					stopit = 0; movespeed1 = 0f; m_JumpForce = 0f;
-					totallives = totallives - 1;
+					if (fristtime) {
+						totallives = totallives - 1;
+					}
+					fristtime = false;
 					PlayerPrefs.SetInt ("totallives", totallives);
 					amin.SetInteger ("pstate", 6);
 					StartCoroutine (DelaySomething3 ());
