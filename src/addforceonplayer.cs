@@ -26,6 +26,7 @@ public class addforceonplayer : MonoBehaviour {
     {
 		
         if(col.gameObject.tag == "p"){
+            m_Rigidbody2D = col.gameObject.GetComponent<Rigidbody2D>();
 
             amin.SetInteger("pressunpress", 1);
             StartCoroutine(DelaySomething1());

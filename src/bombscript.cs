@@ -57,6 +57,8 @@ public class bombscript : MonoBehaviour {
     }
     public IEnumerator DelaySomething1()
     {
+        // A second touch replaces the sound of the first, so only one is ever left to remove.
+        Destroy(mybombsound);
 		mybombsound=Instantiate(Resources.Load("bomb")) as GameObject;
 		yield return new WaitForSeconds(0.6f);
         Destroy(mybombsound);
@@ -68,6 +70,7 @@ public class bombscript : MonoBehaviour {
         yield return new WaitForSeconds(1.5f);
         amin.SetInteger("bstate", 1);
         yield return new WaitForSeconds(0.3f);
+        Destroy(mybombsound);
         Destroy(gameObject);
     }
 }

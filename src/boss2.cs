@@ -110,6 +110,8 @@ GameObject mybombsound;
 	}
 	void OnCollisionEnter2D(Collision2D col)
 	{
+		// The player's body comes from the contact itself, as the delayed lookup may not have run yet.
+		if (col.gameObject.tag == "p") { playerbody = col.gameObject.GetComponent<Rigidbody2D>(); }
 		if(col.gameObject.tag == "p" && myjumpc ==0)
 		{   playerbody.AddForce(new Vector2(0,3550));
 			star = star  + 1;

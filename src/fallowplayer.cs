@@ -28,7 +28,8 @@ public class fallowplayer : MonoBehaviour {
 	void Update () {
 		star=PlayerPrefs.GetInt("star");
 		
-		if (isfallow == 1){
+		// s1 is known only after the two-second wait, so the chase begins then at the earliest.
+		if (isfallow == 1 && s1 != null){
 			// step is the greatest distance moved per frame; with step 0.05 the enemy closes at
 			// most 0.05 units each frame.
 			transform.position=Vector3.MoveTowards(transform.position,s1.position,step);

@@ -30,7 +30,7 @@ public class fallowplayer1 : MonoBehaviour {
 	void Update () {
 		star=PlayerPrefs.GetInt("star");
 		
-		if (isfallow == 1){
+		if (isfallow == 1 && s1 != null){
 			// Chasing uses s1, which is set only after the two-second wait in DelaySomething123;
 			// step caps the movement, e.g. 0.1 units per frame.
 			transform.position=Vector3.MoveTowards(transform.position,s1.position,step);
@@ -50,6 +50,8 @@ public class fallowplayer1 : MonoBehaviour {
 	{
 		
 		mybombsound =Instantiate(Resources.Load("bomb")) as GameObject;
+		// The collider goes off, so no later trigger can restart the explosion during the wait.
+		GetComponent<Collider2D>().enabled=false;
 		yield return new WaitForSeconds(0.5f);
 		// Because star is refreshed every frame, this adds to the current saved value, for example
 		// 4 to 5.

@@ -21,6 +21,7 @@ public class forstar : MonoBehaviour {
 	{
 		if (col.gameObject.tag == "p") {
 			
+			star1=PlayerPrefs.GetInt("star");
 			star1=star1+1;
 			PlayerPrefs.SetInt ("star",star1);
 			

@@ -27,6 +27,7 @@ public class forstarpartical : MonoBehaviour {
 	{
 		if (col.gameObject.tag == "p") {
 			ss = Instantiate(Resources.Load("ss")) as GameObject;
+			star1=PlayerPrefs.GetInt("star");
 			star1=star1+1;
 			PlayerPrefs.SetInt ("star",star1);
 

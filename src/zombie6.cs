@@ -7,7 +7,7 @@ public class zombie6 : MonoBehaviour {
     public bool ftime,stime;
 	Transform myt;
     GameObject roket1,roket2;
-    int rot;
+    int rot = 1;
     GameObject zvoice;
     PolygonCollider2D myCollider;
     GameObject player;
@@ -145,6 +145,8 @@ public class zombie6 : MonoBehaviour {
 
     void OnCollisionEnter2D(Collision2D col)
     {
+        // The player's body comes from the contact itself, as the delayed lookup may not have run yet.
+        if (col.gameObject.tag == "p") { playerbody = col.gameObject.GetComponent<Rigidbody2D>(); }
         if (col.gameObject.tag == "p"  && myjumpc==0)
         {
             mu = false;

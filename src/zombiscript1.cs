@@ -106,6 +106,8 @@ public class zombiscript1 : MonoBehaviour {
 
     void OnCollisionEnter2D(Collision2D col)
     {
+        // The player's body comes from the contact itself, as the delayed lookup may not have run yet.
+        if (col.gameObject.tag == "p") { playerbody = col.gameObject.GetComponent<Rigidbody2D>(); }
 
 
         if (col.gameObject.tag == "p" && myjumpc == 0)

@@ -30,6 +30,7 @@ public class zomhead : MonoBehaviour
     public int myjumpc;
     public GameObject orgzom;
     public bool mu = true;
+    bool stomped;
 
     // Use this for initialization
     void Start()
@@ -125,9 +126,11 @@ public class zomhead : MonoBehaviour
 
         if (col.gameObject.tag == "p" && myjumpc == 0)
         {
-            // Either counter reaching 6 is enough; below 6, landings on the head do nothing.
-            if (mylagcounter >= 6 || bombcounter1 >= 6)
+            // Either counter reaching 6 is enough; below 6, and after the landing that counts,
+            // landings on the head do nothing.
+            if ((mylagcounter >= 6 || bombcounter1 >= 6) && !stomped)
             {
+                stomped = true;
                 this.moveforce = 0f;
 
                 this.mystoprotation = 0;

@@ -73,6 +73,10 @@ public class EnemyTests : SceneTest
 		var z6 = Roller<zombie6>();
 		z6.moveforce = 20;
 		Host.Frame();
+		v = Body(z6).velocity.x;
+		Host.Trigger(z6.gameObject, Host.Find("r"));
+		Host.Frame();
+		Assert.True(Body(z6).velocity.x < v);	// it turns at "r" before any "center" stop
 		Host.Trigger(z6.gameObject, Obj("center", "center"));
 		Host.Run(2.6f);
 		Assert.NotNull(Host.Find("bombright(Clone)"));
@@ -108,9 +112,9 @@ public class EnemyTests : SceneTest
 		var chaser = With<fallowplayer>(typeof(Animator), typeof(PolygonCollider2D));
 		chaser.step = 0.1f;
 		Make<fallowo>().myfallow = chaser;
-		var red = With<fallowplayer1>(typeof(Animator));
+		var red = With<fallowplayer1>(typeof(Animator), typeof(PolygonCollider2D));
 		Make<fallowr>().myfallow = red;
-		var blue = With<fallowplayer2>(typeof(Animator));
+		var blue = With<fallowplayer2>(typeof(Animator), typeof(PolygonCollider2D));
 		Make<fallowb>().myfallow = blue;
 		PlayerPrefs.SetInt("star", 4);
 		Host.Run(2.1f);
@@ -150,6 +154,14 @@ public class EnemyTests : SceneTest
 		Host.Run(0.8f);
 		Assert.True(bomby == null);
 		Assert.Equal(1, freed.isfallow);
+
+		// one stomped before its player lookup ran bounces the player all the same
+		var early = Roller<fallowbomby2>();
+		early.myfallow = With<fallowplayer2>(typeof(Animator), typeof(PolygonCollider2D));
+		Host.Frame();
+		pb.velocity = Vector2.zero;
+		Host.Collide(early.gameObject, p);
+		Assert.True(pb.velocity.y > 0);
 	}
 
 	[Fact]
