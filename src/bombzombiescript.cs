@@ -82,7 +82,8 @@ public class bombzombiescript : MonoBehaviour {
 	{
 		// The player's body comes from the contact itself, as the delayed lookup may not have run yet.
 		if (col.gameObject.tag == "p") { playerbody = col.gameObject.GetComponent<Rigidbody2D>(); }
-		if(col.gameObject.tag == "p" && myjumpc ==0)
+		// A stomp clears mu and mn, so a second landing before the enemy goes counts nothing.
+		if(col.gameObject.tag == "p" && myjumpc ==0 && (mu || mn))
 		{
 			mu = false;
 			mn = false;

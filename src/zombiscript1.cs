@@ -110,7 +110,8 @@ public class zombiscript1 : MonoBehaviour {
         if (col.gameObject.tag == "p") { playerbody = col.gameObject.GetComponent<Rigidbody2D>(); }
 
 
-        if (col.gameObject.tag == "p" && myjumpc == 0)
+        // A stomp clears mu and mn, so a second landing before the enemy goes counts nothing.
+        if (col.gameObject.tag == "p" && myjumpc == 0 && (mu || mn))
         {
             mu = false;
             mn = false;

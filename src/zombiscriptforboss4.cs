@@ -99,7 +99,8 @@ public class zombiscriptforboss4 : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.gameObject.tag == "p" && myjumpc == 0)
+        // A stomp clears mu and mn, so a second landing before the enemy goes counts nothing.
+        if (col.gameObject.tag == "p" && myjumpc == 0 && (mu || mn))
         {
             mu = false;
             mn = false;
