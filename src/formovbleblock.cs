@@ -31,7 +31,7 @@ public class formovbleblock : MonoBehaviour {
 		{
 			// Each frame also schedules an opposing push of 10 for 0.2 seconds later. With myforce
 			// 30, the steady net push is 20 to the right per frame.
-			mybody.AddForce(Vector2.right*(float)myforce);
+			mybody.AddForce(Vector2.right*myforce);
 			StartCoroutine(DelaySomething1());
 			
 		}
@@ -41,7 +41,7 @@ public class formovbleblock : MonoBehaviour {
 		if(mn ==true)
 		{
 			
-			mybody.AddForce(Vector2.left*(float)myforce);
+			mybody.AddForce(Vector2.left*myforce);
 			StartCoroutine(DelaySomething2());
 			
 		}

@@ -28,7 +28,7 @@ public class forwheel : MonoBehaviour {
 		
 		if(mu ==true)
 		{
-			mybody.AddForce(Vector2.right*(float)myforce);
+			mybody.AddForce(Vector2.right*myforce);
 			
 		}
 		
@@ -37,7 +37,7 @@ public class forwheel : MonoBehaviour {
 		if(mn ==true)
 		{
 			
-			mybody.AddForce(Vector2.left*(float)myforce);
+			mybody.AddForce(Vector2.left*myforce);
 			
 		}
 		
